@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Skor : MonoBehaviour
+{
+    public static int skor = 0;
+}
