@@ -9,13 +9,14 @@ public class RenderSorter : MonoBehaviour
     {
         // Both names must exist as sorting layers. DragAndDropBenarKiri uses the same two.
         gameObject.GetComponent<MeshRenderer>().sortingLayerName = "Jawaban";
-        dnd = new DragAndDrop1();
+        dnd = GetComponentInParent<DragAndDrop1>();
         isDraged = dnd.isDrag;
     }
 
 	// Update is called once per frame
     void Update()
     {
+        isDraged = dnd.isDrag;
         if (isDraged == true)
         {
             gameObject.GetComponent<MeshRenderer>().sortingLayerName = "Drag";
