@@ -14,7 +14,7 @@ public class AkhirSkor2 : MonoBehaviour
     public GameObject gagal;
 
     // Use this for initialization
-    void Start()
+    protected void Start()
     {
         // GameObject.Find sees only active objects, so these must be active when the scene starts.
         // They are hidden right after.

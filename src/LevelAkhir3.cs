@@ -8,6 +8,7 @@ public class LevelAkhir3 : AkhirSkor3
     // Use this for initialization
     void Start()
     {
+        base.Start();
         MediaSalah = gameObject.AddComponent<AudioSource>();
         MediaSalah.clip = AudioSalah;
     }
