@@ -11,7 +11,7 @@ using static Host;
 public class JobTests
 {
     [Fact]
-    public void Title_blinks_until_EnterGame_then_fades_on_fast_and_stops()
+    public void Title_blinks_out_and_in_until_EnterGame_then_fades_on_fast_and_stops()
     {
         SceneManager.LoadScene("Title");
         Time.timeScale = 1;
@@ -20,15 +20,17 @@ public class JobTests
         Title title = Make("Title").AddComponent<Title>();
         title.titleText = judul;
 
-        Frames(10);
-        Assert.Equal(0.8, judul.color.a, 3);
-        title.EnterGame();
-        Frames(40);
+        Frames(50);
         Assert.Equal(0, judul.color.a, 3);
+        Frames(25);
+        Assert.Equal(0.5, judul.color.a, 3);
+        title.EnterGame();
+        Frames(25);
+        Assert.Equal(1, judul.color.a, 3);
         Frames(60);
-        Assert.Equal(-6, judul.color.a, 3);
+        Assert.Equal(7, judul.color.a, 3);
         Frames(60);
-        Assert.Equal(-6, judul.color.a, 3);
+        Assert.Equal(7, judul.color.a, 3);
     }
 
     [Fact]
@@ -80,12 +82,14 @@ public class JobTests
         Assert.Equal((20, 10), (DataLevel1.skor, DataLevel1.skor2));
     }
 
-    [Fact]
-    public void TotalSkorlv1_shows_the_counts_and_at_280_TombolSelanjutnya()
+    [Theory]
+    [InlineData(130, true)]
+    [InlineData(120, false)]
+    public void TotalSkorlv1_shows_the_counts_and_from_280_TombolSelanjutnya(int skor2, bool selanjutnya)
     {
         SceneManager.LoadScene("Level1Total");
         DataLevel1.skor = 150;
-        DataLevel1.skor2 = 130;
+        DataLevel1.skor2 = skor2;
         TotalSkorlv1 total = Make("Total").AddComponent<TotalSkorlv1>();
         total.Score1 = Make("Score1").AddComponent<Text>();
         total.Score2 = Make("Score2").AddComponent<Text>();
@@ -94,13 +98,13 @@ public class JobTests
         Frames(1);
 
         Assert.Equal("Mengenal Wajah Dosen : 15", total.Score1.text);
-        Assert.Equal("Mengenal Nama Dosen  : 13", total.Score2.text);
-        Assert.True(total.TombolSelanjutnya.activeSelf);
-        Assert.False(total.TombolUlang.activeSelf);
+        Assert.Equal("Mengenal Nama Dosen  : " + skor2 / 10, total.Score2.text);
+        Assert.Equal(selanjutnya, total.TombolSelanjutnya.activeSelf);
+        Assert.Equal(!selanjutnya, total.TombolUlang.activeSelf);
     }
 
     [Fact]
-    public void Escape_shows_CardUI_and_Escape_again_hides_it()
+    public void Escape_and_the_buttons_show_and_hide_CardUI()
     {
         SceneManager.LoadScene("Level1");
         Flip.StatFlipCard = false;
@@ -115,6 +119,18 @@ public class JobTests
         Input.PressKey(KeyCode.Escape);
         Frames(1);
         Assert.False(flip.CardUI.activeSelf);
+
+        flip.CardFlip();
+        Assert.True(flip.CardUI.activeSelf);
+        Input.PressKey(KeyCode.Escape);
+        Frames(1);
+        Assert.False(flip.CardUI.activeSelf);
+        flip.CardFlip();
+        flip.StayCard();
+        Assert.False(flip.CardUI.activeSelf);
+        Input.PressKey(KeyCode.Escape);
+        Frames(1);
+        Assert.True(flip.CardUI.activeSelf);
     }
 
     [Fact]
@@ -131,8 +147,10 @@ public class JobTests
         Assert.Equal("59", waktu.text);
     }
 
-    [Fact]
-    public void Waktu60_counts_down_from_15_and_then_moves_to_Soal()
+    [Theory]
+    [InlineData(14.2f, true)]
+    [InlineData(13.9f, false)]
+    public void Waktu60_counts_down_from_15_and_under_1_second_moves_to_Soal(float seconds, bool moved)
     {
         SceneManager.LoadScene("Level2");
         Time.timeScale = 1;
@@ -144,10 +162,10 @@ public class JobTests
 
         Frames(1);
         Assert.Equal("15", waktu.text);
-        Frames(1, 14.2f);
-        Assert.False(timer.MatikanSoal.activeSelf);
-        Assert.True(timer.Soal.activeSelf);
-        Assert.True(Waktu60.Foto);
+        Frames(1, seconds);
+        Assert.Equal(moved, !timer.MatikanSoal.activeSelf);
+        Assert.Equal(moved, timer.Soal.activeSelf);
+        Assert.Equal(moved, Waktu60.Foto);
     }
 
     [Fact]

@@ -1,7 +1,6 @@
 using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 using Xunit;
 using static Host;
 
@@ -10,76 +9,6 @@ using static Host;
 /// </summary>
 public class RuleTests
 {
-    [Fact]
-    public void Title_turns_from_fading_out_to_fading_in()
-    {
-        SceneManager.LoadScene("Title");
-        Time.timeScale = 1;
-        Text judul = Make("Judul").AddComponent<Text>();
-        judul.color = new Color(1, 1, 1, 1);
-        Make("Title").AddComponent<Title>().titleText = judul;
-
-        Frames(50);
-        Assert.Equal(0, judul.color.a, 3);
-        Frames(25);
-        Assert.Equal(0.5, judul.color.a, 3);
-    }
-
-    [Fact]
-    public void TotalSkorlv1_below_280_shows_TombolUlang()
-    {
-        SceneManager.LoadScene("Level1Total");
-        DataLevel1.skor = 150;
-        DataLevel1.skor2 = 120;
-        TotalSkorlv1 total = Make("Total").AddComponent<TotalSkorlv1>();
-        total.Score1 = Make("Score1").AddComponent<Text>();
-        total.Score2 = Make("Score2").AddComponent<Text>();
-        total.TombolSelanjutnya = Make("TombolSelanjutnya", active: false);
-        total.TombolUlang = Make("TombolUlang", active: false);
-        Frames(1);
-
-        Assert.True(total.TombolUlang.activeSelf);
-        Assert.False(total.TombolSelanjutnya.activeSelf);
-    }
-
-    [Fact]
-    public void CardFlip_and_StayCard_set_the_flag_that_Escape_toggles()
-    {
-        SceneManager.LoadScene("Level1");
-        Flip.StatFlipCard = false;
-        Flip flip = Make("Flip").AddComponent<Flip>();
-        flip.CardUI = Make("CardUI", active: false);
-
-        flip.CardFlip();
-        Assert.True(flip.CardUI.activeSelf);
-        Input.PressKey(KeyCode.Escape);
-        Frames(1);
-        Assert.False(flip.CardUI.activeSelf);
-        flip.CardFlip();
-        flip.StayCard();
-        Assert.False(flip.CardUI.activeSelf);
-        Input.PressKey(KeyCode.Escape);
-        Frames(1);
-        Assert.True(flip.CardUI.activeSelf);
-    }
-
-    [Fact]
-    public void Waktu60_keeps_the_question_before_its_time_is_up()
-    {
-        SceneManager.LoadScene("Level2");
-        Time.timeScale = 1;
-        Waktu60.Foto = false;
-        Text waktu = Make("Waktu").AddComponent<Text>();
-        Waktu60 timer = Make("Timer").AddComponent<Waktu60>();
-        timer.MatikanSoal = Make("Soal1");
-        timer.Soal = Make("Soal2", active: false);
-
-        Frames(1, 13.9f);
-        Assert.True(timer.MatikanSoal.activeSelf);
-        Assert.False(timer.Soal.activeSelf);
-        Assert.False(Waktu60.Foto);
-    }
-
     [Theory]
     [InlineData(2, 0, 0)]
     [InlineData(2, 100, 1)]
