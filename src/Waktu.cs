@@ -16,6 +16,10 @@ public class Waktu : MonoBehaviour
 	void Update ()
     {
         timeLeft -= Time.deltaTime;
+        if (timeLeft < 0)
+        {
+            timeLeft = 0;
+        }
         // "N0" rounds to a whole number, e.g. 59.6 shows 60.
         waktu.text = timeLeft.ToString("N0");
 

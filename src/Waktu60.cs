@@ -21,6 +21,10 @@ public class Waktu60 : MonoBehaviour
 	void Update ()
     {
         timeLeft -= Time.deltaTime;
+        if (timeLeft < 0)
+        {
+            timeLeft = 0;
+        }
         waktu.text = timeLeft.ToString("N0");
 
         // The display still reads 1 below 1, since 0.9 rounds up. LewatSoal then runs every frame,
