@@ -29,8 +29,7 @@ public class Deteksi : MonoBehaviour
         if (col.gameObject.tag == "Benar")
         {
             Debug.Log("Benar");
-            // The compound assignment adds 100 once, e.g. 300 becomes 400.
-            Skor3.skor = Skor3.skor += 100;
+            Skor3.skor += 100;
             Debug.Log("skor = " + Skor3.skor);
             nextSoal.SetActive(true);
             MatikanSoal.SetActive(false);

@@ -29,8 +29,7 @@ public class Deteksi2 : MonoBehaviour
         if (col.gameObject.tag == "Benar")
         {
             Debug.Log("Benar");
-            // The compound assignment adds 100 once, e.g. 300 becomes 400.
-            Skor2.skor = Skor2.skor += 100;
+            Skor2.skor += 100;
             Debug.Log("skor = " + Skor2.skor);
             nextSoal.SetActive(true);
             MatikanSoal.SetActive(false);

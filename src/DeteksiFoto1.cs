@@ -27,7 +27,7 @@ public class DeteksiFoto1 : MonoBehaviour
         {
             Debug.Log("Benar");
             // Adds 100 once per correct drop. The answer is destroyed so it cannot score twice.
-            Skor.skor = Skor.skor += 100;
+            Skor.skor += 100;
             Debug.Log("skor = " + Skor.skor);
             nextSoal.SetActive(true);
             MatikanSoal.SetActive(false);

@@ -23,7 +23,7 @@ public class LevelAkhir2 : AkhirSkor2
     {
         if (col.gameObject.tag == "Benar")
         {
-            Skor2.skor = Skor2.skor = Skor2.skor + 100;
+            Skor2.skor = Skor2.skor + 100;
             Debug.Log("skor = " + Skor2.skor);
             Destroy(col.gameObject);
             // The score is raised before the result screen reads it, so this drop's 100 counts.

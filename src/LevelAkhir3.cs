@@ -23,7 +23,7 @@ public class LevelAkhir3 : AkhirSkor3
     {
         if (col.gameObject.tag == "Benar")
         {
-            Skor3.skor = Skor3.skor = Skor3.skor + 100;
+            Skor3.skor = Skor3.skor + 100;
             Debug.Log("skor = " + Skor3.skor);
             Destroy(col.gameObject);
             // The score is raised first, so the result screen counts this drop.
