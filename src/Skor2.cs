@@ -62,7 +62,7 @@ public class Skor2 : MonoBehaviour
             bintang2.SetActive(true);
         }
 
-        if (skor > 000 && skor < 300)
+        if (skor > 0 && skor < 300)
         {
             bintang1.SetActive(true);
         }
