@@ -37,8 +37,7 @@ public class LevelPertama : MonoBehaviour
         // At i 0 nothing has been shown yet, so there is nothing to hide.
         if (i > 0)
         {
-            int kurang = i - 1;
-            dosen[kurang].SetActive(false);
+            dosen[i - 1].SetActive(false);
         }
     }
 }
