@@ -8,7 +8,7 @@ public class Title : MonoBehaviour
     public Text titleText;
 
     bool visible;
-    bool repetitive;
+    bool enteringGame;
 
     void Start()
     {
@@ -22,9 +22,9 @@ public class Title : MonoBehaviour
     IEnumerator Blink()
     {
         visible = false;
-        repetitive = false;
+        enteringGame = false;
         int direction = 1;
-        while (!repetitive)
+        while (!enteringGame)
         {
             if (visible)
             {
@@ -62,6 +62,6 @@ public class Title : MonoBehaviour
 
     public void EnterGame()
     {
-        repetitive = true;
+        enteringGame = true;
     }
 }
